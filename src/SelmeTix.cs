@@ -8,6 +8,11 @@ using System.Xml.Serialization;
 using Microsoft.SharePoint.WebControls;
 using Microsoft.SharePoint.WebPartPages;
 
+[assembly: WebResource("GalvoRix.fontup.gif", "image/gif")]
+[assembly: WebResource("GalvoRix.fontdown.gif", "image/gif")]
+[assembly: WebResource("GalvoRix.fontreset.gif", "image/gif")]
+[assembly: WebResource("GalvoRix.GalvoRixTextZoom.js", "text/javascript")]
+
 namespace GalvoRix
 {
 

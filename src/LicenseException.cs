@@ -1,0 +1,9 @@
+using System;
+
+namespace GalvoRix
+{
+    public class LicenseException : Exception
+    {
+        public LicenseException(string message) : base(message) { }
+    }
+}
